@@ -1,0 +1,84 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// Jobs J5 (no move left: reshuffle) and J6 (idle hint).
+public class ReinitTests : GameTest
+{
+	[Fact]
+	public void BoardWithoutALineIsReshuffledUntilOneExists()
+	{
+		string wall = StageManager.BACKGROUND_BLOCK_WALL.ToString();
+		string walls = string.Join(" ", Rows(9, wall));
+		string[] rows = Rows(9, walls);
+		rows[8] = string.Join(" ", wall, wall, wall, "0 0 0", wall, wall, wall);
+		WriteStage(94, "moves 10, target 100000, kinds 2", rows);
+		GameEngine engine = Scene.Build(94);
+		Scene.Frames(9);
+		GameCube[] cubes = new GameCube[3];
+		for (int i = 0; i < 3; i++)
+		{
+			cubes[i] = engine.GetCubeScriptWithTarget(0, 3 + i);
+			cubes[i].SetCubeType(i == 1 ? 2 : 1);
+			engine.NotifyCubeBirth(cubes[i].gameObject, i == 1 ? 2 : 1, 0, 3 + i);
+		}
+
+		// The first reshuffles swap cells; the cubes then stand in the cells the arrays give them.
+		Scene.Frames(100);
+		Assert.Contains("banner NoMatch1", Output.ToString());
+		Assert.Contains("play se43", Output.ToString());
+		Assert.NotEqual(cubes, new[] { engine.GetCubeScriptWithTarget(0, 3), engine.GetCubeScriptWithTarget(0, 4), engine.GetCubeScriptWithTarget(0, 5) });
+
+		// Later ones draw the kinds again, until a line can be made.
+		for (int frame = 0; frame < 20000 && !SameKind(engine); frame += 100)
+			Scene.Frames(100);
+		Assert.True(SameKind(engine));
+		Assert.True(Count(Output.ToString(), "banner NoMatch1") >= 4);
+		for (int y = 3; y < 6; y++)
+		{
+			GameCube cube = engine.GetCubeScriptWithTarget(0, y);
+			Assert.Equal((0, y), (cube.GameCoordinateX, cube.GameCoordinateY));
+			Assert.Equal(engine.GetCubePosition(0, y), cube.transform.localPosition);
+		}
+	}
+
+	static bool SameKind(GameEngine engine)
+	{
+		int kind = engine.GetCubeScriptWithTarget(0, 3).CubeType;
+		return engine.GetCubeScriptWithTarget(0, 4).CubeType == kind && engine.GetCubeScriptWithTarget(0, 5).CubeType == kind;
+	}
+
+	[Fact]
+	public void IdleHintBlinksThreeCubesUntilAPress()
+	{
+		WriteStage(95, "moves 10, target 100000, kinds 1", Rows(9, "0 0 0 0 0 0 0 0 0"));
+		GameEngine engine = Scene.Build(95);
+		Scene.Frames(40);
+		Assert.Equal(0, MostBright(engine));
+
+		engine.lastMatchTime = DateTime.Now.AddSeconds(-6);
+		Assert.Equal(3, MostBright(engine));
+
+		GameObject cube = engine.GetCubeScriptWithTarget(4, 4).gameObject;
+		cube.SendMessage("OnPress", true);
+		cube.SendMessage("OnPress", false);
+		Assert.Equal(0, MostBright(engine));
+	}
+
+	// The most cubes shown bright in one frame, over 30 frames.
+	static int MostBright(GameEngine engine)
+	{
+		int most = 0;
+		for (int frame = 0; frame < 30; frame++)
+		{
+			Scene.Frames(1);
+			int bright = 0;
+			for (int x = 0; x < 9; x++)
+				for (int y = 0; y < 9; y++)
+					if (Sprite(engine.GetCubeScriptWithTarget(x, y)).spriteName == "Cube1")
+						bright++;
+			most = Math.Max(most, bright);
+		}
+		return most;
+	}
+}
