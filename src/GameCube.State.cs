@@ -56,7 +56,9 @@ public partial class GameCube : MonoBehaviour
 	public int GameCoordinateX { get { return _gameCoordinateX; } }
 	public int GameCoordinateY { get { return _gameCoordinateY; } }
 	public int CoverLevel { get { return _coverLevel; } }
-	public bool IsMoving { get { return _moving || _jumpFrames > 0; } }
+	// On its way into its cell. A hop is not counted: the engine's victory wave advances only while
+	// no cube moves, and it makes the rows hop.
+	public bool IsMoving { get { return _moving; } }
 	public bool IsMuskMoving { get { return _coverDropFrames > 0; } }
 	public bool IsDestroyPending { get { return _destroyDelayFrames > 0; } }
 	public bool HasPower { get { return _powerCube || _powerDestroyRow || _powerDestroyColum || _powerBomb || _powerBomb5 || _powerDestroyThisType || _powerDestroyAll; } }
@@ -82,9 +84,11 @@ public partial class GameCube : MonoBehaviour
 		StartMove(2.0f);
 	}
 
+	// A short hop up and back; a hop under way goes on.
 	public void SniffStageJump()
 	{
-		_jumpFrames = JUMP_FRAMES;
+		if (_jumpFrames == 0)
+			_jumpFrames = JUMP_FRAMES;
 	}
 
 	// A collected diamond flies to the given world position and goes.

@@ -42,7 +42,7 @@ public partial class GameEngine : MonoBehaviour
 		get { return AnyCube(cube => cube.IsDestroyPending); }
 	}
 
-	bool PowerAnimingFlag
+	public bool PowerAnimingFlag
 	{
 		get { return _superPowerFlag; }
 	}

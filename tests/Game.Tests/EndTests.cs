@@ -17,11 +17,80 @@ public class EndTests : GameTest
 		for (int frame = 0; frame < 300; frame++)
 		{
 			Scene.Frames(1);
-			hopped |= Output.ToString().Contains("Out of moves") && engine.GetCubeScriptWithTarget(8, 4).IsMoving;
+			hopped |= engine.GetCubeScriptWithTarget(8, 4).transform.localPosition.y > engine.GetCubePosition(8, 4).y;
 		}
 		Assert.True(hopped);
 		Assert.Equal(1, Count(Output.ToString(), "Out of moves"));
 		Assert.Equal(1, Count(Output.ToString(), "Stage 96 failed. Score 200"));
 		Assert.False(MessageWindow.GetInstance().IsShowOutMovesWindow());
+	}
+
+	[Fact]
+	public void TargetReachedWithMovesLeftEndsInSplashTimeThenVictory()
+	{
+		WriteStage(97, "moves 5, target 100, kinds 1", Rows(9, ROW));
+		GameEngine engine = Scene.Build(97);
+		Scene.Frames(40);
+		Scene.Drag(engine, 0, 0, 0, 1, 0, 2);
+		for (int frame = 0; frame < 3000 && !Output.ToString().Contains("clear!"); frame += 50)
+			Scene.Frames(50);
+		Scene.Frames(100);
+
+		string output = Output.ToString();
+		Assert.Contains("play se9", output);
+		Assert.Contains("banner SplashTime", output);
+		Assert.Equal(4, Count(output, "play se8"));
+		Assert.Equal(0, StageManager.GetInstance().StageMoves);
+		Assert.True(GameView.GetInstance().Score > 200);
+		Assert.Equal(1, Count(output, "Stage 97 clear! Score " + GameView.GetInstance().Score));
+		Assert.Equal(GameView.GetInstance().Score, PlayerPrefs.GetInt("BestScore97"));
+	}
+
+	[Theory]
+	[InlineData(1)]
+	[InlineData(2)]
+	[InlineData(3)]
+	[InlineData(4)]
+	[InlineData(5)]
+	[InlineData(6)]
+	public void EachPowerHitsItsOwnPattern(int level)
+	{
+		WriteStage(98, "moves 5, target 100000, kinds 1", Rows(9, ROW));
+		GameEngine engine = Scene.Build(98);
+		Scene.Frames(40);
+		foreach (int cell in new[] { 44, 0, 88, 46 })
+		{
+			GameCube other = engine.GetCubeScriptWithTarget(cell / 10, cell % 10);
+			other.SetCubeType(2);
+			engine.NotifyCubeBirth(other.gameObject, 2, cell / 10, cell % 10);
+		}
+		GameCube[,] before = new GameCube[9, 9];
+		for (int x = 0; x < 9; x++)
+			for (int y = 0; y < 9; y++)
+				before[x, y] = engine.GetCubeScriptWithTarget(x, y);
+
+		GameCube power = before[4, 4];
+		power.ChangeToPowerCube(level);
+		power.DestroyMe(0, true);
+		Assert.Equal(level >= 5, engine.PowerAnimingFlag);
+		Scene.Frames(3);
+
+		for (int x = 0; x < 9; x++)
+		{
+			for (int y = 0; y < 9; y++)
+			{
+				int dx = System.Math.Abs(x - 4), dy = System.Math.Abs(y - 4);
+				bool[] hit = { x == 4, y == 4, dx <= 1 && dy <= 1, dx <= 2 && dy <= 2, before[x, y].CubeType == 2, true };
+				Assert.Equal(hit[level - 1], before[x, y] == null);
+			}
+		}
+		if (level >= 5)
+		{
+			Assert.NotNull(engine.transform.Find("GamePanel").Find("SuperPower"));
+			Assert.True(engine.PowerAnimingFlag);
+			Scene.Frames(60);
+			Assert.Null(engine.transform.Find("GamePanel").Find("SuperPower"));
+			Assert.False(engine.PowerAnimingFlag);
+		}
 	}
 }
