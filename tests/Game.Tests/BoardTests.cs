@@ -71,6 +71,8 @@ public class BoardTests : GameTest
 		Assert.Equal("5", engine.GetCubeScriptWithTarget(3, 0).transform.Find("BombCounter").GetComponent<UILabel>().text);
 		Assert.Equal("9", engine.GetCubeScriptWithTarget(3, 1).transform.Find("BombCounter").GetComponent<UILabel>().text);
 		Assert.Equal(1, engine.CurrentDiamondNum);
+		GameCube trapped = engine.GetCubeScriptWithTarget(0, 7);
+		Assert.Equal((true, 1, 5), (trapped.Trapped, trapped.TrappedType, trapped.TargetTrappedCredit));
 
 		// Chains 1 to 3, musks 1 to 3, the double musk (2 levels), honey and spread ice (1 level).
 		int[] covers = { 1, 2, 3, 1, 2, 3, 2, 1, 1 };
