@@ -72,8 +72,6 @@ public partial class GameEngine : MonoBehaviour
 			foreach (GameCube cube in _hintCubes)
 				if (cube != null)
 					cube.SetCubeType(cube.CubeType, bright);
-		if (allCubes == null)
-			return;
 		foreach (GameObject obj in allCubes)
 		{
 			GameObject powerSprite = (obj.GetComponent(typeof(GameCube)) as GameCube).PowerSprite;

@@ -9,9 +9,7 @@ public class EndTests : GameTest
 	[Fact]
 	public void LastMoveBelowTargetLosesAfterTheRowsHop()
 	{
-		WriteStage(96, "moves 1, target 100000, kinds 1", Rows(9, ROW));
-		GameEngine engine = Scene.Build(96);
-		Scene.Frames(40);
+		GameEngine engine = StartStage(96, "moves 1, target 100000, kinds 1", Rows(9, ROW));
 		Scene.Drag(engine, 0, 0, 0, 1, 0, 2);
 		bool hopped = false;
 		for (int frame = 0; frame < 300; frame++)
@@ -28,9 +26,7 @@ public class EndTests : GameTest
 	[Fact]
 	public void TargetReachedWithMovesLeftEndsInSplashTimeThenVictory()
 	{
-		WriteStage(97, "moves 5, target 100, kinds 1", Rows(9, ROW));
-		GameEngine engine = Scene.Build(97);
-		Scene.Frames(40);
+		GameEngine engine = StartStage(97, "moves 5, target 100, kinds 1", Rows(9, ROW));
 		Scene.Drag(engine, 0, 0, 0, 1, 0, 2);
 		for (int frame = 0; frame < 3000 && !Output.ToString().Contains("clear!"); frame += 50)
 			Scene.Frames(50);
@@ -55,9 +51,7 @@ public class EndTests : GameTest
 	[InlineData(6)]
 	public void EachPowerHitsItsOwnPattern(int level)
 	{
-		WriteStage(98, "moves 5, target 100000, kinds 1", Rows(9, ROW));
-		GameEngine engine = Scene.Build(98);
-		Scene.Frames(40);
+		GameEngine engine = StartStage(98, "moves 5, target 100000, kinds 1", Rows(9, ROW));
 		foreach (int cell in new[] { 44, 0, 88, 46 })
 		{
 			GameCube other = engine.GetCubeScriptWithTarget(cell / 10, cell % 10);

@@ -30,6 +30,15 @@ public abstract class GameTest : IDisposable
 		File.WriteAllText(Path.Combine(folder, stage + ".txt"), header.Replace(", ", "\n") + "\ngrid\n" + string.Join("\n", rows) + "\n");
 	}
 
+	// The test's stage, built and settled.
+	protected static GameEngine StartStage(int stage, string header, params string[] rows)
+	{
+		WriteStage(stage, header, rows);
+		GameEngine engine = Scene.Build(stage);
+		Scene.Frames(40);
+		return engine;
+	}
+
 	protected static string[] Rows(int count, string row)
 	{
 		string[] rows = new string[count];

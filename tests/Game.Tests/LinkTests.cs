@@ -7,18 +7,10 @@ public class LinkTests : GameTest
 	const string ONE_KIND = "moves 10, target 100000, kinds 1";
 	const string ROW = "0 0 0 0 0 0 0 0 0";
 
-	GameEngine Start(int stage, string header, params string[] rows)
-	{
-		WriteStage(stage, header, rows);
-		GameEngine engine = Scene.Build(stage);
-		Scene.Frames(40);
-		return engine;
-	}
-
 	[Fact]
 	public void LinkOfThreeGoesScoresAndRefills()
 	{
-		GameEngine engine = Start(90, ONE_KIND, Rows(9, ROW));
+		GameEngine engine = StartStage(90, ONE_KIND, Rows(9, ROW));
 		GameObject first = engine.GetCubeScriptWithTarget(0, 0).gameObject;
 		first.SendMessage("OnPress", true);
 		engine.GetCubeScriptWithTarget(0, 1).gameObject.SendMessage("OnDragOver", first);
@@ -46,7 +38,7 @@ public class LinkTests : GameTest
 	[Fact]
 	public void ShortOrMixedLineChangesNothing()
 	{
-		GameEngine engine = Start(90, ONE_KIND, Rows(9, ROW));
+		GameEngine engine = StartStage(90, ONE_KIND, Rows(9, ROW));
 		GameCube other = engine.GetCubeScriptWithTarget(0, 1);
 		other.SetCubeType(2);
 		engine.NotifyCubeBirth(other.gameObject, 2, 0, 1);
@@ -65,7 +57,7 @@ public class LinkTests : GameTest
 	[Fact]
 	public void DraggingBackTakesTheLastCubeOut()
 	{
-		GameEngine engine = Start(90, ONE_KIND, Rows(9, ROW));
+		GameEngine engine = StartStage(90, ONE_KIND, Rows(9, ROW));
 		GameObject first = engine.GetCubeScriptWithTarget(0, 0).gameObject;
 		first.SendMessage("OnPress", true);
 		foreach (int y in new[] { 1, 2, 1 })
@@ -81,7 +73,7 @@ public class LinkTests : GameTest
 	{
 		string[] rows = Rows(9, ROW);
 		rows[8] = StageManager.BACKGROUND_MUD_2 + " " + StageManager.BACKGROUND_BLOCK_CHAIN_2 + " 0 0 0 0 0 0 0";
-		GameEngine engine = Start(91, ONE_KIND, rows);
+		GameEngine engine = StartStage(91, ONE_KIND, rows);
 		GameCube chained = engine.GetCubeScriptWithTarget(0, 1);
 		Scene.Drag(engine, 0, 0, 0, 1, 0, 2);
 		Scene.Frames(90);
@@ -107,7 +99,7 @@ public class LinkTests : GameTest
 		string[] rows = Rows(9, ROW);
 		rows[4] = StageManager.BACKGROUND_BLOCK_WALL + " 0 0 0 0 0 0 0 0";
 		rows[7] = "0 " + StageManager.BACKGROUND_BLOCK_BLANK_NO_CUBE + " 0 0 0 0 0 0 0";
-		GameEngine engine = Start(92, ONE_KIND, rows);
+		GameEngine engine = StartStage(92, ONE_KIND, rows);
 		GameCube belowWall = engine.GetCubeScriptWithTarget(3, 0);
 		GameCube aboveHole = engine.GetCubeScriptWithTarget(2, 1);
 		Scene.Drag(engine, 0, 0, 0, 1, 0, 2);
@@ -126,7 +118,7 @@ public class LinkTests : GameTest
 	[Fact]
 	public void DiamondBroughtToTheBottomIsCollected()
 	{
-		GameEngine engine = Start(93, "moves 10, target 100000, kinds 1, mode 2, diamonds 1", Rows(9, ROW));
+		GameEngine engine = StartStage(93, "moves 10, target 100000, kinds 1, mode 2, diamonds 1", Rows(9, ROW));
 		int column = 0;
 		while (engine.GetCubeScriptWithTarget(8, column).CubeType != GameCube.CUBE_TYPE_DIAMOND_1)
 			column++;

@@ -51,9 +51,7 @@ public class ReinitTests : GameTest
 	[Fact]
 	public void IdleHintBlinksThreeCubesUntilAPress()
 	{
-		WriteStage(95, "moves 10, target 100000, kinds 1", Rows(9, "0 0 0 0 0 0 0 0 0"));
-		GameEngine engine = Scene.Build(95);
-		Scene.Frames(40);
+		GameEngine engine = StartStage(95, "moves 10, target 100000, kinds 1", Rows(9, "0 0 0 0 0 0 0 0 0"));
 		Assert.Equal(0, MostBright(engine));
 
 		engine.lastMatchTime = DateTime.Now.AddSeconds(-6);
