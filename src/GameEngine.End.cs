@@ -14,7 +14,8 @@ public partial class GameEngine : MonoBehaviour
 		return false;
 	}
 
-	List<GameCube> CubesWhere(Predicate<GameCube> test)
+	// The cubes on the board that pass the test.
+	public List<GameCube> CubesWhere(Predicate<GameCube> test)
 	{
 		List<GameCube> cubes = new List<GameCube>();
 		foreach (GameObject obj in allCubes)

@@ -91,11 +91,7 @@ public partial class GameEngine : MonoBehaviour
 
 	void UpdateAllCubesPowerTips()
 	{
-		foreach (GameObject obj in allCubes)
-		{
-			GameCube cube = obj.GetComponent(typeof(GameCube)) as GameCube;
-			if (cube.IsPowerCube)
-				cube.ShowPowerSprite();
-		}
+		foreach (GameCube cube in CubesWhere(cube => cube.IsPowerCube))
+			cube.ShowPowerSprite();
 	}
 }

@@ -12,13 +12,7 @@ public class SplashTimeBulletScript : MonoBehaviour
 
 	public void SetTarget(int type, int level)
 	{
-		List<GameCube> candidates = new List<GameCube>();
-		foreach (GameObject obj in GameEngine.GetInstance().allCubes)
-		{
-			GameCube cube = obj.GetComponent(typeof(GameCube)) as GameCube;
-			if (cube.CubeType == type && !cube.HasPower)
-				candidates.Add(cube);
-		}
+		List<GameCube> candidates = GameEngine.GetInstance().CubesWhere(cube => cube.CubeType == type && !cube.HasPower);
 		if (candidates.Count == 0)
 		{
 			Destroy(gameObject);
