@@ -34,8 +34,22 @@ public partial class GameCube : MonoBehaviour
 		}
 		StageManager.GetInstance().LowerMud(_gameCoordinateX, _gameCoordinateY);
 		engine.NotifyCubeDeath(this);
+		DestroyPanel(engine, withScore);
 		FirePower(engine);
 		Destroy(gameObject);
+	}
+
+	// A 2x2 panel leaves the board whole: its base takes its three parts, a part takes its base.
+	void DestroyPanel(GameEngine engine, bool withScore)
+	{
+		if (PanBaseCube != null)
+		{
+			if (engine.GetCubeScriptWithTarget(PanBaseCube._gameCoordinateX, PanBaseCube._gameCoordinateY) == PanBaseCube)
+				PanBaseCube.DestroyMe(0, withScore);
+			return;
+		}
+		foreach (GameCube part in engine.CubesWhere(cube => cube.PanBaseCube == this))
+			part.DestroyMe(0, withScore);
 	}
 
 	// The cubes a power hits go two frames later, each firing its own power in turn.

@@ -87,4 +87,26 @@ public class EndTests : GameTest
 			Assert.False(engine.PowerAnimingFlag);
 		}
 	}
+
+	[Fact]
+	public void PowerThroughOneCellOfAPanTakesTheWholePan()
+	{
+		PlayerPrefs.SetInt("StageTrained20", 1);
+		GameEngine engine = Scene.Build(20);
+		Scene.Frames(40);
+		GameCube[] pan = { engine.GetCubeScriptWithTarget(2, 7), engine.GetCubeScriptWithTarget(3, 7), engine.GetCubeScriptWithTarget(2, 8), engine.GetCubeScriptWithTarget(3, 8) };
+		for (int y = 6; y <= 8; y++)
+		{
+			GameCube fruit = engine.GetCubeScriptWithTarget(5, y);
+			fruit.SetCubeType(1);
+			engine.NotifyCubeBirth(fruit.gameObject, 1, 5, y);
+		}
+		engine.GetCubeScriptWithTarget(5, 7).ChangeToPowerCube(2);
+		Scene.Drag(engine, 5, 6, 5, 7, 5, 8);
+		Scene.Frames(400);
+
+		foreach (GameCube part in pan)
+			Assert.True(part == null);
+		Assert.True(engine.GetCubeScriptWithTarget(2, 7).IsPlainFruit);
+	}
 }
