@@ -52,7 +52,8 @@ public partial class GameCube : MonoBehaviour
 			part.DestroyMe(0, withScore);
 	}
 
-	// The cubes a power hits go two frames later, each firing its own power in turn.
+	// The cubes a power hits go two frames later, each firing its own power in turn. A diamond is
+	// passed over: it is brought down.
 	void FirePower(GameEngine engine)
 	{
 		if (!HasPower)
@@ -64,7 +65,7 @@ public partial class GameCube : MonoBehaviour
 			for (int y = 0; y < engine.colum; y++)
 			{
 				GameCube cube = engine.GetCubeScriptWithTarget(x, y);
-				if (cube != null && IsHitByPower(cube, x - _gameCoordinateX, y - _gameCoordinateY))
+				if (cube != null && cube._type != CUBE_TYPE_DIAMOND_1 && IsHitByPower(cube, x - _gameCoordinateX, y - _gameCoordinateY))
 					cube.DestroyMe(2, true);
 			}
 		}

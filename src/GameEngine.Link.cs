@@ -115,7 +115,7 @@ public partial class GameEngine : MonoBehaviour
 		_pendingCheckEmptyFrameIndex = 0;
 		_pendingCheckIfCanSwitch = true;
 		_pendingCheckFrameIndex = 0;
-		if (GameView.GetInstance().Score >= StageManager.GetInstance().StageTargetScore)
+		if (IsStageWon())
 		{
 			_pendingGameVictory = true;
 			_pendingFrameCount = 0;
@@ -125,6 +125,14 @@ public partial class GameEngine : MonoBehaviour
 			_pendingCheckFruitsMoveFlag = true;
 			_pendingCheckFruitsFrameIndex = 0;
 		}
+	}
+
+	// The score reached the target and, in a diamond stage, no diamond is left to come or on the board.
+	bool IsStageWon()
+	{
+		StageManager stage = StageManager.GetInstance();
+		return GameView.GetInstance().Score >= stage.StageTargetScore
+			&& (!stage.IsGatherDiamond() || (_leftDiamondNum <= 0 && _currentDiamondNum <= 0));
 	}
 
 	void ResetBackgroundBlockFlags()

@@ -108,6 +108,12 @@ public partial class GameEngine : MonoBehaviour
 			_pendingCheckEmptyFrameIndex = 0;
 			_pendingCheckIfCanSwitch = true;
 			_pendingCheckFrameIndex = 0;
+			// The last diamond wins a stage whose target was passed before.
+			if (_gamePlaying && IsStageWon())
+			{
+				_pendingGameVictory = true;
+				_pendingFrameCount = 0;
+			}
 		}
 		return collected;
 	}

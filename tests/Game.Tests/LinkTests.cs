@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job J4 (the link move, refill, covers, mud) and J11 (diamonds).
+// Job J4 (the link move, refill, covers, mud) and J11 (diamonds, and a diamond stage's victory).
 public class LinkTests : GameTest
 {
 	const string ONE_KIND = "moves 10, target 100000, kinds 1";
@@ -119,9 +119,7 @@ public class LinkTests : GameTest
 	public void DiamondBroughtToTheBottomIsCollected()
 	{
 		GameEngine engine = StartStage(93, "moves 10, target 100000, kinds 1, mode 2, diamonds 1", Rows(9, ROW));
-		int column = 0;
-		while (engine.GetCubeScriptWithTarget(8, column).CubeType != GameCube.CUBE_TYPE_DIAMOND_1)
-			column++;
+		int column = DiamondColumn(engine);
 		GameCube diamond = engine.GetCubeScriptWithTarget(8, column);
 		Assert.Equal(1, engine.CurrentDiamondNum);
 		UISprite shadow = engine.transform.Find("GamePanel").Find("DiamondTipsShadow").GetComponent<UISprite>();
@@ -141,6 +139,48 @@ public class LinkTests : GameTest
 		Assert.True(diamond == null);
 		Assert.NotSame(diamond, engine.GetCubeScriptWithTarget(0, column));
 		Assert.Equal(3 * 200 + 10, GameView.GetInstance().Score);
+	}
+
+	[Fact]
+	public void DiamondStageIsWonOnlyOnceItsDiamondIsCollected()
+	{
+		GameEngine engine = StartStage(94, "moves 30, target 10, kinds 1, mode 2, diamonds 1", Rows(9, ROW));
+		int column = DiamondColumn(engine);
+		int side = column == 0 ? 1 : column - 1;
+		Scene.Drag(engine, 0, column, 1, column, 2, column);
+		Scene.Frames(120);
+		Scene.Drag(engine, 0, column, 1, column, 2, column);
+		Scene.Frames(120);
+		Assert.DoesNotContain("play se9", Output.ToString());
+
+		Scene.Drag(engine, 1, column, 0, column, 0, side);
+		for (int frame = 0; frame < 3000 && !Output.ToString().Contains("clear!"); frame += 50)
+			Scene.Frames(50);
+		Scene.Frames(100);
+		Assert.Equal(0, engine.CurrentDiamondNum);
+		Assert.Equal(1, Count(Output.ToString(), "play se9"));
+		Assert.Equal(1, Count(Output.ToString(), "Stage 94 clear!"));
+	}
+
+	[Fact]
+	public void PowerPassesOverADiamond()
+	{
+		GameEngine engine = StartStage(95, "moves 10, target 100000, kinds 1, mode 2, diamonds 2", Rows(9, ROW));
+		GameCube diamond = engine.GetCubeScriptWithTarget(8, DiamondColumn(engine));
+		engine.GetCubeScriptWithTarget(0, 0).ChangeToPowerCube(6);
+		Scene.Drag(engine, 0, 0, 0, 1, 1, 0);
+		Scene.Frames(15);
+		Assert.True(diamond != null);
+		Scene.Frames(300);
+		Assert.Equal(engine.CurrentDiamondNum, engine.CubesWhere(cube => cube.CubeType == GameCube.CUBE_TYPE_DIAMOND_1).Count);
+	}
+
+	static int DiamondColumn(GameEngine engine)
+	{
+		int column = 0;
+		while (engine.GetCubeScriptWithTarget(8, column).CubeType != GameCube.CUBE_TYPE_DIAMOND_1)
+			column++;
+		return column;
 	}
 
 	static string FrameSprite(GameEngine engine, int x, int y)
