@@ -118,9 +118,4 @@ public class BoardTests : GameTest
 		Scene.Frames(45);
 		Assert.Equal(30, engine.currentFrameRate);
 	}
-
-	protected static void MarkTrained(int stage)
-	{
-		PlayerPrefs.SetInt("StageTrained" + stage, 1);
-	}
 }

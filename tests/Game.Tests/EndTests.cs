@@ -28,8 +28,7 @@ public class EndTests : GameTest
 	{
 		GameEngine engine = StartStage(97, "moves 5, target 100, kinds 1", Rows(9, ROW));
 		Scene.Drag(engine, 0, 0, 0, 1, 0, 2);
-		for (int frame = 0; frame < 3000 && !Output.ToString().Contains("clear!"); frame += 50)
-			Scene.Frames(50);
+		FramesUntil("clear!");
 		Scene.Frames(100);
 
 		string output = Output.ToString();
@@ -91,7 +90,7 @@ public class EndTests : GameTest
 	[Fact]
 	public void PowerThroughOneCellOfAPanTakesTheWholePan()
 	{
-		PlayerPrefs.SetInt("StageTrained20", 1);
+		MarkTrained(20);
 		GameEngine engine = Scene.Build(20);
 		Scene.Frames(40);
 		GameCube[] pan = { engine.GetCubeScriptWithTarget(2, 7), engine.GetCubeScriptWithTarget(3, 7), engine.GetCubeScriptWithTarget(2, 8), engine.GetCubeScriptWithTarget(3, 8) };

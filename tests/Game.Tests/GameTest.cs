@@ -39,6 +39,18 @@ public abstract class GameTest : IDisposable
 		return engine;
 	}
 
+	protected static void MarkTrained(int stage)
+	{
+		PlayerPrefs.SetInt("StageTrained" + stage, 1);
+	}
+
+	// Frames until the game has printed the text (3000 at most).
+	protected void FramesUntil(string text)
+	{
+		for (int frame = 0; frame < 3000 && !Output.ToString().Contains(text); frame += 50)
+			Scene.Frames(50);
+	}
+
 	protected static string[] Rows(int count, string row)
 	{
 		string[] rows = new string[count];

@@ -154,8 +154,7 @@ public class LinkTests : GameTest
 		Assert.DoesNotContain("play se9", Output.ToString());
 
 		Scene.Drag(engine, 1, column, 0, column, 0, side);
-		for (int frame = 0; frame < 3000 && !Output.ToString().Contains("clear!"); frame += 50)
-			Scene.Frames(50);
+		FramesUntil("clear!");
 		Scene.Frames(100);
 		Assert.Equal(0, engine.CurrentDiamondNum);
 		Assert.Equal(1, Count(Output.ToString(), "play se9"));
