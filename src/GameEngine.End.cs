@@ -91,6 +91,9 @@ public partial class GameEngine : MonoBehaviour
 
 	void GameLosePending()
 	{
+		// On a diamond stage a diamond the last move brought down is collected, and has landed, before the loss; Update asks again.
+		if (StageManager.GetInstance().IsGatherDiamond() && (CheckDisappearAll() || HaveGatherBulletFlying() || _pendingGameVictory))
+			return;
 		_gamePlaying = false;
 		MessageWindow.GetInstance().ShowOutMovesWindow();
 		_pendingGameLose = true;

@@ -161,6 +161,21 @@ public class LinkTests : GameTest
 		Assert.Equal(1, Count(Output.ToString(), "Stage 94 clear!"));
 	}
 
+	// The last move brings a diamond down: it is collected before the loss, and wins if it was the last one.
+	[Theory]
+	[InlineData(1, "clear!", "failed.")]
+	[InlineData(2, "failed.", "clear!")]
+	public void LastMoveBringingADiamondDownEndsTheStageOnce(int diamonds, string result, string other)
+	{
+		string[] rows = Rows(9, ROW);
+		rows[7] = "0 0 0 0 1153 0 0 0 0";
+		GameEngine engine = StartStage(96, "moves 1, target 10, kinds 1, mode 2, diamonds " + diamonds, rows);
+		Scene.Drag(engine, 0, 3, 0, 4, 0, 5);
+		Scene.Frames(1500);
+		Assert.Equal(1, Count(Output.ToString(), result));
+		Assert.DoesNotContain(other, Output.ToString());
+	}
+
 	[Fact]
 	public void PowerPassesOverADiamond()
 	{
