@@ -129,14 +129,9 @@ public partial class GameEngine : MonoBehaviour
 	{
 		GameCube lowest = null;
 		if (InState(2) && StageManager.GetInstance().IsGatherDiamond())
-		{
-			foreach (GameObject obj in allCubes)
-			{
-				GameCube cube = obj.GetComponent(typeof(GameCube)) as GameCube;
-				if (cube.CubeType == GameCube.CUBE_TYPE_DIAMOND_1 && (lowest == null || cube.GameCoordinateX < lowest.GameCoordinateX))
+			foreach (GameCube cube in CubesWhere(cube => cube.CubeType == GameCube.CUBE_TYPE_DIAMOND_1))
+				if (lowest == null || cube.GameCoordinateX < lowest.GameCoordinateX)
 					lowest = cube;
-			}
-		}
 		if (lowest == null)
 		{
 			_diamondTipsShadow.alpha = 0.0f;

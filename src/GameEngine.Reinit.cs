@@ -72,12 +72,8 @@ public partial class GameEngine : MonoBehaviour
 			foreach (GameCube cube in _hintCubes)
 				if (cube != null)
 					cube.SetCubeType(cube.CubeType, bright);
-		foreach (GameObject obj in allCubes)
-		{
-			GameObject powerSprite = (obj.GetComponent(typeof(GameCube)) as GameCube).PowerSprite;
-			if (powerSprite != null)
-				powerSprite.GetComponent<UISprite>().alpha = bright ? 1.0f : 0.5f;
-		}
+		foreach (GameCube cube in CubesWhere(cube => cube.PowerSprite != null))
+			cube.PowerSprite.GetComponent<UISprite>().alpha = bright ? 1.0f : 0.5f;
 	}
 
 	// The first 3 times in a stage the cubes swap cells; later their kinds are drawn again.
