@@ -204,10 +204,10 @@ public partial class GameEngine : MonoBehaviour
 		}
 	}
 
-	// The cube in the cell, or null (also outside the board).
+	// The cube in the cell, or null (also outside the board, and before the board is made).
 	public GameCube GetCubeScriptWithTarget(int x, int y)
 	{
-		if (x < 0 || y < 0 || x >= cubesScriptReflection.GetLength(0) || y >= cubesScriptReflection.GetLength(1))
+		if (cubesScriptReflection == null || x < 0 || y < 0 || x >= cubesScriptReflection.GetLength(0) || y >= cubesScriptReflection.GetLength(1))
 			return null;
 		return cubesScriptReflection[x, y];
 	}

@@ -14,10 +14,10 @@ public partial class GameEngine : MonoBehaviour
 		return cube.IsPlainFruit && !cube.Trapped;
 	}
 
-	// Nothing runs that changes the board.
+	// The last move was checked (moves left, stage not won), and nothing runs that changes the board.
 	bool IsIdle()
 	{
-		return InState(2) && _gamePlaying && !_viewWindowSlipping && !destroyingCubesFlag && !_pendingCheckEmpty
+		return InState(2) && _gamePlaying && !_pendingCheckFruitsMoveFlag && !_pendingGameVictory && !_viewWindowSlipping && !destroyingCubesFlag && !_pendingCheckEmpty
 			&& birthQueue.Count == 0 && !_gameReinitFlaging && !_gameNewReinitFlaging && !HaveMovingCubes();
 	}
 
@@ -97,6 +97,9 @@ public partial class GameEngine : MonoBehaviour
 	public void ShowFruitNumDragged(float dx, float dy)
 	{
 		GameCube end = _linkCubes[_linkCubes.Count - 1];
+		// While the line goes its end is destroyed first; the bubble stays where it was.
+		if (end == null)
+			return;
 		_fruitNumDraggedBgSprite.transform.position = end.transform.position + new Vector3(dx, dy + tileHeight / 2, 0);
 		_fruitNumDraggedLabel.text = _linkCubes.Count.ToString();
 		_fruitNumDraggedBgSprite.alpha = 1.0f;

@@ -10,6 +10,7 @@ public partial class GameEngine : MonoBehaviour
 	void GamePostInit()
 	{
 		_gamePlaying = true;
+		lastMatchTime = DateTime.Now;
 		_currentWindowStartRow = 0;
 		SetViewWindowByY(-(row - 9) * tileHeight);
 		viewWindowSpeed = VIEW_WINDOW_MOVE_INIT_SPEED;
@@ -49,6 +50,12 @@ public partial class GameEngine : MonoBehaviour
 				GameCube cube = cubesScriptReflection[x, y];
 				if (cube != null)
 				{
+					// A diamond above the window comes again from the top.
+					if (cube.CubeType == GameCube.CUBE_TYPE_DIAMOND_1)
+					{
+						_currentDiamondNum--;
+						_leftDiamondNum++;
+					}
 					NotifyCubeDeath(cube);
 					Destroy(cube.gameObject);
 				}

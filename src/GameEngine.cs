@@ -181,7 +181,7 @@ public partial class GameEngine : MonoBehaviour {
 									int randomY = UnityEngine.Random.Range(0,colum);
 									bool found = false;
 									
-									for(int counter = 0;counter < 9*colum-1;counter++){
+									for(int counter = 0;counter < 9*colum;counter++){
 										randomY++;
 										if(randomY>=colum){
 											randomY =0 ;
@@ -208,8 +208,8 @@ public partial class GameEngine : MonoBehaviour {
 										if(IsCubeCanReinit(tmpCubeScript1)){
 										
 			
-											Flag[randomX,randomY] = x * row + y;
-											Flag[x,y] = randomX * row + randomY;
+											Flag[randomX,randomY] = x * colum + y;
+											Flag[x,y] = randomX * colum + randomY;
 											found = true;
 											break;
 										}
@@ -228,10 +228,10 @@ public partial class GameEngine : MonoBehaviour {
 							for(int y=0;y<colum;y++){
 								if(Flag[x,y]>=0){
 									tmpCubeScript1 = _cubeData[x,y].GetComponent(typeof(GameCube)) as GameCube;
-									if(Flag[Flag[x,y] / row, Flag[x,y] % row]<0)
+									if(Flag[Flag[x,y] / colum, Flag[x,y] % colum]<0)
 											continue;	
 																	
-									tmpCubeScript1.SetGameCoordinate(Flag[x,y] / row, Flag[x,y] % row);
+									tmpCubeScript1.SetGameCoordinate(Flag[x,y] / colum, Flag[x,y] % colum);
 									tmpCubeScript1.StartReinitFly();
 								}
 							}
@@ -432,6 +432,9 @@ public partial class GameEngine : MonoBehaviour {
 							}
 						}
 					}
+					if(birthQueue.Count > 0){
+						birthOneCubeDo(System.Convert.ToInt32(birthQueue.Dequeue()));
+					}
 					_splashTimeIndex++;
 					return;
 				}
@@ -462,13 +465,13 @@ public partial class GameEngine : MonoBehaviour {
 						}
 					
 						if(_pendingFrameCount>2*(row+6)){
-							_pendingGameLose=false;
 							if(HaveMovingCubes()){
 								return;
 							}
 							if(HaveGatherBulletFlying()){
 								return;
 							}
+							_pendingGameLose=false;
 							GameView.GetInstance().StageLose();
 						}
 					}
@@ -575,7 +578,8 @@ public partial class GameEngine : MonoBehaviour {
 						
 						if(StageManager.GetInstance().StageMode == 4 || StageManager.GetInstance().IsGatherDiamond()){
 							if(_gameInitIndexX == StageManager.GetInstance().GetToppestRow() && StageManager.GetInstance().GetStageKeyNum() <=0  
-								&& _gameInitIndexY == _nextDiamondPos && type!=64){
+								&& _gameInitIndexY == _nextDiamondPos && type!=64
+								&& (StageManager.GetInstance().GetBackgroundBlockType(_gameInitIndexX,_gameInitIndexY)==0 || StageManager.GetInstance().GetMudLevel(_gameInitIndexX,_gameInitIndexY)>0)){
 								type = 64;
 								_currentDiamondNum++;
 								_leftDiamondNum--;

@@ -32,6 +32,12 @@ public class SplashTimeBulletScript : MonoBehaviour
 		Vector3 delta = _target.transform.position - transform.position;
 		if (delta.magnitude <= SPEED)
 		{
+			// Another bullet got there first: this one flies on to a fruit still without a power.
+			if (_target.HasPower)
+			{
+				SetTarget(_target.CubeType, _level);
+				return;
+			}
 			_target.ChangeToPowerCube(_level);
 			Destroy(gameObject);
 			return;

@@ -6,39 +6,93 @@ public class EndTests : GameTest
 {
 	const string ROW = "0 0 0 0 0 0 0 0 0";
 
-	[Fact]
-	public void LastMoveBelowTargetLosesAfterTheRowsHop()
+	// A key that the last move brings down is collected, and flies, while the rows hop.
+	[Theory]
+	[InlineData("0", 200)]
+	[InlineData("1153", 210)]
+	public void LastMoveBelowTargetLosesAfterTheRowsHop(string cell, int score)
 	{
-		GameEngine engine = StartStage(96, "moves 1, target 100000, kinds 1", Rows(9, ROW));
+		string[] rows = Rows(9, ROW);
+		rows[7] = cell + " 0 0 0 0 0 0 0 0";
+		GameEngine engine = StartStage(96, "moves 1, target 100000, kinds 1", rows);
 		Scene.Drag(engine, 0, 0, 0, 1, 0, 2);
 		bool hopped = false;
 		for (int frame = 0; frame < 300; frame++)
 		{
 			Scene.Frames(1);
+			// With no move left a line links nothing.
+			Scene.Drag(engine, 3, 0, 3, 1, 3, 2);
 			hopped |= engine.GetCubeScriptWithTarget(8, 4).transform.localPosition.y > engine.GetCubePosition(8, 4).y;
 		}
 		Assert.True(hopped);
 		Assert.Equal(1, Count(Output.ToString(), "Out of moves"));
-		Assert.Equal(1, Count(Output.ToString(), "Stage 96 failed. Score 200"));
+		Assert.Equal(0, StageManager.GetInstance().StageMoves);
+		Assert.Equal(1, Count(Output.ToString(), "Stage 96 failed. Score " + score));
 		Assert.False(MessageWindow.GetInstance().IsShowOutMovesWindow());
 	}
 
 	[Fact]
 	public void TargetReachedWithMovesLeftEndsInSplashTimeThenVictory()
 	{
-		GameEngine engine = StartStage(97, "moves 5, target 100, kinds 1", Rows(9, ROW));
+		GameEngine engine = StartStage(97, "moves 14, target 100, kinds 1", Rows(9, ROW));
 		Scene.Drag(engine, 0, 0, 0, 1, 0, 2);
+		// The second round of bullets finds the board refilled after the first round's powers.
+		for (int frame = 0; frame < 3000 && Count(Output.ToString(), "play se8") <= 10; frame++)
+			Scene.Frames(1);
+		for (int x = 0; x < 9; x++)
+			for (int y = 0; y < 9; y++)
+				Assert.NotNull(engine.GetCubeScriptWithTarget(x, y));
 		FramesUntil("clear!");
 		Scene.Frames(100);
 
 		string output = Output.ToString();
 		Assert.Contains("play se9", output);
 		Assert.Contains("banner SplashTime", output);
-		Assert.Equal(4, Count(output, "play se8"));
+		Assert.Equal(13, Count(output, "play se8"));
 		Assert.Equal(0, StageManager.GetInstance().StageMoves);
 		Assert.True(GameView.GetInstance().Score > 200);
 		Assert.Equal(1, Count(output, "Stage 97 clear! Score " + GameView.GetInstance().Score));
 		Assert.Equal(GameView.GetInstance().Score, PlayerPrefs.GetInt("BestScore97"));
+	}
+
+	// A second move made as soon as the board settles: a winning last move wins; once the stage is
+	// won (here with nothing to refill under the cloud walls) it is refused and its move is a bullet.
+	[Theory]
+	[InlineData(400, ROW, 0)]
+	[InlineData(200, "1085 1085 1085 0 0 0 0 0 0", 1)]
+	public void SecondMoveAsSoonAsTheBoardSettles(int target, string top, int bullets)
+	{
+		string[] rows = Rows(9, ROW);
+		rows[0] = top;
+		GameEngine engine = StartStage(97, "moves 2, target " + target + ", kinds 1", rows);
+		Scene.Drag(engine, 0, 0, 0, 1, 0, 2);
+		for (int frame = 0; frame < 300 && StageManager.GetInstance().StageMoves > 0; frame++)
+		{
+			Scene.Frames(1);
+			Scene.Drag(engine, 0, 3, 0, 4, 0, 5);
+		}
+		FramesUntil("clear!");
+		Assert.Equal(1, Count(Output.ToString(), "Stage 97 clear!"));
+		Assert.DoesNotContain("failed.", Output.ToString());
+		Assert.Equal(bullets, Count(Output.ToString(), "play se8"));
+	}
+
+	// Ten bullets for ten fruits: one that finds its fruit powered flies on to another.
+	[Fact]
+	public void EachSplashBulletPowersAFruitOfItsOwn()
+	{
+		string[] rows = Rows(9, "1001 1001 1001 1001 1001 1001 1001 1001 1001");
+		rows[7] = "0 0 0 0 1001 1001 1001 1001 1001";
+		rows[8] = ROW;
+		GameEngine engine = StartStage(97, "moves 11, target 100, kinds 1", rows);
+		Scene.Drag(engine, 0, 0, 0, 1, 0, 2);
+		int most = 0;
+		for (int frame = 0; frame < 1000 && !Output.ToString().Contains("clear!"); frame++)
+		{
+			Scene.Frames(1);
+			most = System.Math.Max(most, engine.CubesWhere(cube => cube.HasPower).Count);
+		}
+		Assert.Equal(10, most);
 	}
 
 	[Theory]

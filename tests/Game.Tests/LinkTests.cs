@@ -141,6 +141,22 @@ public class LinkTests : GameTest
 		Assert.Equal(3 * 200 + 10, GameView.GetInstance().Score);
 	}
 
+	// A diamond made above a tall stage's window comes again from the top; a top row of cloud walls holds none.
+	[Theory]
+	[InlineData(12, ROW, 1)]
+	[InlineData(9, "1085 1085 1085 1085 1085 1085 1085 1085 1085", 0)]
+	public void DiamondCountIsTheDiamondsOnTheBoard(int height, string top, int diamonds)
+	{
+		string[] rows = Rows(height, ROW);
+		rows[0] = top;
+		GameEngine engine = StartStage(92, "moves 10, target 100000, kinds 1, mode 2, diamonds 1", rows);
+		Scene.Frames(200);
+		Scene.Drag(engine, 0, 0, 0, 1, 0, 2, 0, 3, 0, 4, 0, 5, 0, 6, 0, 7, 0, 8);
+		Scene.Frames(200);
+		Assert.Equal(diamonds, engine.CurrentDiamondNum);
+		Assert.Equal(diamonds, engine.CubesWhere(cube => cube.CubeType == GameCube.CUBE_TYPE_DIAMOND_1).Count);
+	}
+
 	[Fact]
 	public void DiamondStageIsWonOnlyOnceItsDiamondIsCollected()
 	{

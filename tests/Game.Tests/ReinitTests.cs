@@ -42,17 +42,45 @@ public class ReinitTests : GameTest
 		}
 	}
 
+	// On a board ten columns wide the cubes of the last column swap cells among themselves too.
+	[Fact]
+	public void WideBoardSwapsCubesOfItsLastColumn()
+	{
+		string wall = StageManager.BACKGROUND_BLOCK_WALL.ToString();
+		string[] rows = Rows(9, string.Join(" ", Rows(10, wall)));
+		for (int x = 0; x < 3; x++)
+			rows[8 - x] = string.Join(" ", Rows(9, wall)) + " 0";
+		WriteStage(94, "moves 10, target 100000, kinds 2", rows);
+		GameEngine engine = Scene.Build(94);
+		Scene.Frames(9);
+		GameCube[] cubes = new GameCube[3];
+		for (int x = 0; x < 3; x++)
+		{
+			cubes[x] = engine.GetCubeScriptWithTarget(x, 9);
+			cubes[x].SetCubeType(x == 1 ? 2 : 1);
+			engine.NotifyCubeBirth(cubes[x].gameObject, x == 1 ? 2 : 1, x, 9);
+		}
+
+		Scene.Frames(100);
+		Assert.Contains("banner NoMatch1", Output.ToString());
+		Assert.NotEqual(cubes, new[] { engine.GetCubeScriptWithTarget(0, 9), engine.GetCubeScriptWithTarget(1, 9), engine.GetCubeScriptWithTarget(2, 9) });
+		for (int x = 0; x < 3; x++)
+			Assert.Equal((x, 9), (engine.GetCubeScriptWithTarget(x, 9).GameCoordinateX, engine.GetCubeScriptWithTarget(x, 9).GameCoordinateY));
+	}
+
 	static bool SameKind(GameEngine engine)
 	{
 		int kind = engine.GetCubeScriptWithTarget(0, 3).CubeType;
 		return engine.GetCubeScriptWithTarget(0, 4).CubeType == kind && engine.GetCubeScriptWithTarget(0, 5).CubeType == kind;
 	}
 
+	// A tall stage's slide to its bottom rows is no idle time.
 	[Fact]
 	public void IdleHintBlinksThreeCubesUntilAPress()
 	{
-		GameEngine engine = StartStage(95, "moves 10, target 100000, kinds 1", Rows(9, "0 0 0 0 0 0 0 0 0"));
+		GameEngine engine = StartStage(95, "moves 10, target 100000, kinds 1", Rows(12, "0 0 0 0 0 0 0 0 0"));
 		Assert.Equal(0, MostBright(engine));
+		Scene.Frames(100);
 
 		engine.lastMatchTime = DateTime.Now.AddSeconds(-6);
 		Assert.Equal(3, MostBright(engine));
@@ -71,10 +99,8 @@ public class ReinitTests : GameTest
 		{
 			Scene.Frames(1);
 			int bright = 0;
-			for (int x = 0; x < 9; x++)
-				for (int y = 0; y < 9; y++)
-					if (Sprite(engine.GetCubeScriptWithTarget(x, y)).spriteName == "Cube1")
-						bright++;
+			foreach (GameCube cube in engine.CubesWhere(cube => Sprite(cube).spriteName == "Cube1"))
+				bright++;
 			most = Math.Max(most, bright);
 		}
 		return most;
