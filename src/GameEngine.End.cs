@@ -91,8 +91,8 @@ public partial class GameEngine : MonoBehaviour
 
 	void GameLosePending()
 	{
-		// On a diamond stage a diamond the last move brought down is collected, and has landed, before the loss; Update asks again.
-		if (StageManager.GetInstance().IsGatherDiamond() && (CheckDisappearAll() || HaveGatherBulletFlying() || _pendingGameVictory))
+		// A diamond or key the last move brought down is collected, and has landed, before the loss; Update asks again.
+		if (CheckDisappearAll() || HaveGatherBulletFlying() || _pendingGameVictory)
 			return;
 		_gamePlaying = false;
 		MessageWindow.GetInstance().ShowOutMovesWindow();

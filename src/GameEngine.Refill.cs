@@ -68,7 +68,7 @@ public partial class GameEngine : MonoBehaviour
 		if (target < 0)
 			return;
 		int type = GenerateRandomType(target, y);
-		if (stage.IsGatherDiamond() && _leftDiamondNum > 0 && _currentDiamondNum <= 0 && y == _nextDiamondPos)
+		if (stage.IsGatherDiamond() && _leftDiamondNum > 0 && _currentDiamondNum <= 0 && (y == _nextDiamondPos || !ColumnTakesBirths(_nextDiamondPos)))
 		{
 			type = GameCube.CUBE_TYPE_DIAMOND_1;
 			_currentDiamondNum++;
@@ -84,6 +84,16 @@ public partial class GameEngine : MonoBehaviour
 		NotifyCubeBirth(cube, type, target, y);
 		allCubes.Add(cube);
 		gameCubeScript.StartMove(1.0f);
+	}
+
+	// A column whose top is a wall, or that has no playable cell, never gets a birth: the diamond comes elsewhere.
+	bool ColumnTakesBirths(int y)
+	{
+		StageManager stage = StageManager.GetInstance();
+		for (int x = row - 1; x >= _currentWindowStartRow && !stage.BackgroundBlockWall(x, y); x--)
+			if (stage.IsPlayableCell(x, y))
+				return true;
+		return false;
 	}
 
 	// Diamonds on the window's bottom row are collected: they leave the board and fly to the banner.

@@ -49,9 +49,11 @@ public partial class GameEngine : MonoBehaviour
 		return FindLine3() != null;
 	}
 
+	// Only on a settled board: cubes still falling would no longer make the line.
 	void ShowHint3()
 	{
-		_hintCubes = FindLine3();
+		if (IsIdle())
+			_hintCubes = FindLine3();
 	}
 
 	void ClearHint()

@@ -67,7 +67,7 @@ public partial class GameEngine : MonoBehaviour {
 					if(!HaveMuskMoving() ){
 						_pendingCheckEmptyFrameIndex++;
 					}
-					if(_pendingCheckEmptyFrameIndex>8){
+					if(_pendingCheckEmptyFrameIndex>8 && !_gameNewReinitFlaging){
 						
 						_pendingCheckEmpty = false;
 						CheckEmptyCubeAll();

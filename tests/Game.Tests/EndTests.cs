@@ -6,15 +6,10 @@ public class EndTests : GameTest
 {
 	const string ROW = "0 0 0 0 0 0 0 0 0";
 
-	// A key that the last move brings down is collected, and flies, while the rows hop.
-	[Theory]
-	[InlineData("0", 200)]
-	[InlineData("1153", 210)]
-	public void LastMoveBelowTargetLosesAfterTheRowsHop(string cell, int score)
+	[Fact]
+	public void LastMoveBelowTargetLosesAfterTheRowsHop()
 	{
-		string[] rows = Rows(9, ROW);
-		rows[7] = cell + " 0 0 0 0 0 0 0 0";
-		GameEngine engine = StartStage(96, "moves 1, target 100000, kinds 1", rows);
+		GameEngine engine = StartStage(96, "moves 1, target 100000, kinds 1", Rows(9, ROW));
 		Scene.Drag(engine, 0, 0, 0, 1, 0, 2);
 		bool hopped = false;
 		for (int frame = 0; frame < 300; frame++)
@@ -27,7 +22,7 @@ public class EndTests : GameTest
 		Assert.True(hopped);
 		Assert.Equal(1, Count(Output.ToString(), "Out of moves"));
 		Assert.Equal(0, StageManager.GetInstance().StageMoves);
-		Assert.Equal(1, Count(Output.ToString(), "Stage 96 failed. Score " + score));
+		Assert.Equal(1, Count(Output.ToString(), "Stage 96 failed. Score 200"));
 		Assert.False(MessageWindow.GetInstance().IsShowOutMovesWindow());
 	}
 

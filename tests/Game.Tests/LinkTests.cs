@@ -141,10 +141,12 @@ public class LinkTests : GameTest
 		Assert.Equal(3 * 200 + 10, GameView.GetInstance().Score);
 	}
 
-	// A diamond made above a tall stage's window comes again from the top; a top row of cloud walls holds none.
+	// A diamond made above a tall stage's window comes again from the top; a top row of cloud walls holds
+	// none; with walls on top of all columns but one, it comes down that column.
 	[Theory]
 	[InlineData(12, ROW, 1)]
 	[InlineData(9, "1085 1085 1085 1085 1085 1085 1085 1085 1085", 0)]
+	[InlineData(9, "1000 1000 1000 1000 0 1000 1000 1000 1000", 1)]
 	public void DiamondCountIsTheDiamondsOnTheBoard(int height, string top, int diamonds)
 	{
 		string[] rows = Rows(height, ROW);
@@ -177,15 +179,17 @@ public class LinkTests : GameTest
 		Assert.Equal(1, Count(Output.ToString(), "Stage 94 clear!"));
 	}
 
-	// The last move brings a diamond down: it is collected before the loss, and wins if it was the last one.
+	// The last move brings a diamond down: it is collected before the loss, and wins if it was the last
+	// one; a key on another stage wins if its score reaches the target.
 	[Theory]
-	[InlineData(1, "clear!", "failed.")]
-	[InlineData(2, "failed.", "clear!")]
-	public void LastMoveBringingADiamondDownEndsTheStageOnce(int diamonds, string result, string other)
+	[InlineData("target 10, mode 2, diamonds 1", "clear!", "failed.")]
+	[InlineData("target 10, mode 2, diamonds 2", "failed.", "clear!")]
+	[InlineData("target 210", "clear!", "failed.")]
+	public void LastMoveBringingADiamondDownEndsTheStageOnce(string header, string result, string other)
 	{
 		string[] rows = Rows(9, ROW);
 		rows[7] = "0 0 0 0 1153 0 0 0 0";
-		GameEngine engine = StartStage(96, "moves 1, target 10, kinds 1, mode 2, diamonds " + diamonds, rows);
+		GameEngine engine = StartStage(96, "moves 1, kinds 1, " + header, rows);
 		Scene.Drag(engine, 0, 3, 0, 4, 0, 5);
 		Scene.Frames(1500);
 		Assert.Equal(1, Count(Output.ToString(), result));

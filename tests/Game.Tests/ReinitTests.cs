@@ -89,6 +89,12 @@ public class ReinitTests : GameTest
 		cube.SendMessage("OnPress", true);
 		cube.SendMessage("OnPress", false);
 		Assert.Equal(0, MostBright(engine));
+
+		// A hint due while the cubes of a line go and fall waits for the next idle time.
+		Scene.Drag(engine, 0, 0, 0, 1, 0, 2);
+		engine.lastMatchTime = DateTime.Now.AddSeconds(-6);
+		Scene.Frames(100);
+		Assert.Equal(0, MostBright(engine));
 	}
 
 	// The most cubes shown bright in one frame, over 30 frames.
