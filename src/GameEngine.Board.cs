@@ -8,9 +8,9 @@ public partial class GameEngine : MonoBehaviour
 {
 	const int VIEW_WINDOW_MOVE_INIT_SPEED = 100;
 	const int PENDING_CHECK_FRAME_GAP = 25;
-	const int BLOCKS_POWER_COLUM = 12;
-	// The link score rule: the n-th cube of a line scores GAME_CLEAR_FRAME_COUNTS + n / 2 * DIMAOND_TIPS_FRAME_GAP_TOTAL.
-	const int GAME_CLEAR_FRAME_COUNTS = 60;
+	// The link score rule: the n-th cube of a line scores LINK_SCORE_BASE + n / 2 * LINK_SCORE_STEP.
+	const int LINK_SCORE_BASE = 60;
+	const int LINK_SCORE_STEP = 20;
 	// Frames of one pulse of the diamond tips shadow.
 	const int DIMAOND_TIPS_FRAME_GAP_TOTAL = 20;
 

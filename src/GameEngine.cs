@@ -23,7 +23,7 @@ public partial class GameEngine : MonoBehaviour {
 				UpdateGameDiamondTipsShadow ();
 				
 				_powerTipsFrameIndex++;
-				if(_powerTipsFrameIndex > VIEW_WINDOW_MOVE_INIT_SPEED)
+				if(_powerTipsFrameIndex > 100)
 					_powerTipsFrameIndex = 0;
 				if( timeleft <= 0.0 )
 				{
@@ -89,7 +89,7 @@ public partial class GameEngine : MonoBehaviour {
 					
 					if(_gameReinitFrameIndex==1){
 						
-						MusicManager.GetInstance().PlaySE(43, VIEW_WINDOW_MOVE_INIT_SPEED, 3);
+						MusicManager.GetInstance().PlaySE(43, 100, 3);
 		
 						GameObject victory = GameObject.Instantiate(victorySpritePrefab) as GameObject;
 						victory.transform.parent = _powerPanel.transform;
@@ -129,7 +129,7 @@ public partial class GameEngine : MonoBehaviour {
 					
 					if(_gameNewReinitFrameIndex==1){
 						
-						MusicManager.GetInstance().PlaySE(43, VIEW_WINDOW_MOVE_INIT_SPEED, 3);
+						MusicManager.GetInstance().PlaySE(43, 100, 3);
 		
 						GameObject victory = GameObject.Instantiate(victorySpritePrefab) as GameObject;
 						victory.transform.parent = _powerPanel.transform;
@@ -216,7 +216,7 @@ public partial class GameEngine : MonoBehaviour {
 									}
 									
 									if(!found){
-											x=y=VIEW_WINDOW_MOVE_INIT_SPEED;
+											x=y=100;
 									}
 								}
 							}
@@ -351,7 +351,7 @@ public partial class GameEngine : MonoBehaviour {
 							int tmp3 = System.Convert.ToInt32(lineStack.Pop());
 							GameCube tmpGameCube1 = (GameCube)gameCubeStack.Pop();
 							if(tmpGameCube1!=null){
-								tmpGameCube1.FruitScore = GAME_CLEAR_FRAME_COUNTS + destroyingCubeNum/2 * DIMAOND_TIPS_FRAME_GAP_TOTAL;
+								tmpGameCube1.FruitScore = LINK_SCORE_BASE + destroyingCubeNum/2 * LINK_SCORE_STEP;
 								destroyingCubeNum++;
 								tmpGameCube1.DestroyMe(0, true);
 							}
@@ -399,7 +399,7 @@ public partial class GameEngine : MonoBehaviour {
 								SplashTimeBulletScript script 
 										= (tmpSprite.GetComponent(typeof(SplashTimeBulletScript)) as SplashTimeBulletScript);
 										script.SetTarget(type, level);
-										MusicManager.GetInstance().PlaySE(8, VIEW_WINDOW_MOVE_INIT_SPEED, 3);
+										MusicManager.GetInstance().PlaySE(8, 100, 3);
 								}
 								StageManager.GetInstance().StageMoves = 0;
 								GameTopBannerView.GetInstance().UpdateMoves();
@@ -427,7 +427,7 @@ public partial class GameEngine : MonoBehaviour {
 								SplashTimeBulletScript script 
 										= (tmpSprite.GetComponent(typeof(SplashTimeBulletScript)) as SplashTimeBulletScript);
 										script.SetTarget(type, level);
-										MusicManager.GetInstance().PlaySE(8, VIEW_WINDOW_MOVE_INIT_SPEED, 3);
+										MusicManager.GetInstance().PlaySE(8, 100, 3);
 								}
 							}
 						}
@@ -490,7 +490,7 @@ public partial class GameEngine : MonoBehaviour {
 							int index = _pendingFrameCount/2-1;
 							if(index>=0 &&index<=row-1){
 								if(index == 0){
-									MusicManager.GetInstance().PlaySE(9, VIEW_WINDOW_MOVE_INIT_SPEED, 3);
+									MusicManager.GetInstance().PlaySE(9, 100, 3);
 								}
 								for(int y=0;y<colum;y++){
 									if(_cubeData[index,y]!=null){
@@ -578,9 +578,9 @@ public partial class GameEngine : MonoBehaviour {
 						
 						if(StageManager.GetInstance().StageMode == 4 || StageManager.GetInstance().IsGatherDiamond()){
 							if(_gameInitIndexX == StageManager.GetInstance().GetToppestRow() && StageManager.GetInstance().GetStageKeyNum() <=0  
-								&& _gameInitIndexY == _nextDiamondPos && type!=64
+								&& _gameInitIndexY == _nextDiamondPos && type!=GameCube.CUBE_TYPE_DIAMOND_1
 								&& (StageManager.GetInstance().GetBackgroundBlockType(_gameInitIndexX,_gameInitIndexY)==0 || StageManager.GetInstance().GetMudLevel(_gameInitIndexX,_gameInitIndexY)>0)){
-								type = 64;
+								type = GameCube.CUBE_TYPE_DIAMOND_1;
 								_currentDiamondNum++;
 								_leftDiamondNum--;
 							}
@@ -726,7 +726,7 @@ public partial class GameEngine : MonoBehaviour {
 							|| StageManager.GetInstance().BackgroundBlankMushroom5Mud4(_gameInitIndexX,_gameInitIndexY)
 						
 						){
-							type = BLOCKS_POWER_COLUM;
+							type = 12;
 							if(StageManager.GetInstance().BackgroundBlankMushroom5Mud1(_gameInitIndexX,_gameInitIndexY)){
 								 StageManager.GetInstance().SetBackgroundMud1(_gameInitIndexX,_gameInitIndexY);
 							}else if(StageManager.GetInstance().BackgroundBlankMushroom5Mud2(_gameInitIndexX,_gameInitIndexY)){
@@ -758,7 +758,7 @@ public partial class GameEngine : MonoBehaviour {
 
 
 						if(StageManager.GetInstance().BackgroundKey(_gameInitIndexX,_gameInitIndexY)){
-							type = 64;
+							type = GameCube.CUBE_TYPE_DIAMOND_1;
 							StageManager.GetInstance().SetBackgroundBlank(_gameInitIndexX,_gameInitIndexY);
 							GetInstance().CurrentDiamondNum += 1 ;
 							_leftDiamondNum -- ;
@@ -782,7 +782,7 @@ public partial class GameEngine : MonoBehaviour {
 							
 							)
 						{
-							type = 64;
+							type = GameCube.CUBE_TYPE_DIAMOND_1;
 							GetInstance().CurrentDiamondNum += 1 ;
 							_leftDiamondNum -- ;
 							Debug.Log("BACKGROUND_KEY ++");
@@ -813,7 +813,7 @@ public partial class GameEngine : MonoBehaviour {
 							|| StageManager.GetInstance().BackgroundEnemy3Mud3(_gameInitIndexX,_gameInitIndexY)
 							|| StageManager.GetInstance().BackgroundEnemy3Mud4(_gameInitIndexX,_gameInitIndexY)
 							){
-							type = 26;
+							type = GameCube.CUBE_TYPE_ENEMY_3;
 						}
 						if(StageManager.GetInstance().BackgroundBlockEnemy2(_gameInitIndexX,_gameInitIndexY) 
 							|| StageManager.GetInstance().BackgroundEnemy2Mud1(_gameInitIndexX,_gameInitIndexY)
@@ -821,7 +821,7 @@ public partial class GameEngine : MonoBehaviour {
 							|| StageManager.GetInstance().BackgroundEnemy2Mud3(_gameInitIndexX,_gameInitIndexY)
 							|| StageManager.GetInstance().BackgroundEnemy2Mud4(_gameInitIndexX,_gameInitIndexY)
 						){
-							type = PENDING_CHECK_FRAME_GAP;
+							type = GameCube.CUBE_TYPE_ENEMY_2;
 						}
 							if(StageManager.GetInstance().BackgroundBlockEnemy1(_gameInitIndexX,_gameInitIndexY) 
 								|| StageManager.GetInstance().BackgroundEnemy1Mud1(_gameInitIndexX,_gameInitIndexY)
@@ -831,32 +831,32 @@ public partial class GameEngine : MonoBehaviour {
 								
 
 							){
-							type = 24;
+							type = GameCube.CUBE_TYPE_ENEMY_1;
 						}
 						
 						if(StageManager.GetInstance().BackgroundBomb1(_gameInitIndexX,_gameInitIndexY,out age)){
-							type = 111;
+							type = GameCube.CUBE_TYPE_BOMB_1;
 							_stageBomb1Flag = true;
 							_stageBomb1CounterBase = age;
 						}
 						if(StageManager.GetInstance().BackgroundBomb2(_gameInitIndexX,_gameInitIndexY,out age)){
-							type = 136;
+							type = GameCube.CUBE_TYPE_BOMB_2;
 							_stageBomb2Flag = true;
 							_stageBomb2CounterBase = age;
 						}
 						if(StageManager.GetInstance().BackgroundBomb3(_gameInitIndexX,_gameInitIndexY,out age)){
-							type = 161;
+							type = GameCube.CUBE_TYPE_BOMB_3;
 							_stageBomb3Flag = true;
 							_stageBomb3CounterBase = age;
 						}
 						if(StageManager.GetInstance().BackgroundBomb5(_gameInitIndexX,_gameInitIndexY,out age)){
-							type = 186;
+							type = GameCube.CUBE_TYPE_BOMB_5;
 							_stageBomb5Flag = true;
 							_stageBomb5CounterBase = age;
 						}
 						
 						if(StageManager.GetInstance().BackgroundBlankFruitBug(_gameInitIndexX,_gameInitIndexY)){
-							type = 27;
+							type = GameCube.CUBE_TYPE_BUG;
 							StageManager.GetInstance().SetBackgroundBlank(_gameInitIndexX,_gameInitIndexY);
 						}
 						if(StageManager.GetInstance().BackgroundBugChain1(_gameInitIndexX,_gameInitIndexY)
@@ -864,22 +864,22 @@ public partial class GameEngine : MonoBehaviour {
 							|| StageManager.GetInstance().BackgroundBugChain3(_gameInitIndexX,_gameInitIndexY)
 							|| StageManager.GetInstance().BackgroundBugChain4(_gameInitIndexX,_gameInitIndexY)
 							|| StageManager.GetInstance().BackgroundBugChain5(_gameInitIndexX,_gameInitIndexY)){
-							type = 27;
+							type = GameCube.CUBE_TYPE_BUG;
 						}
 						if(StageManager.GetInstance().BackgroundBugMud1(_gameInitIndexX,_gameInitIndexY)){
-							type = 27;
+							type = GameCube.CUBE_TYPE_BUG;
 							StageManager.GetInstance().SetBackgroundMud1(_gameInitIndexX,_gameInitIndexY);
 						}
 						if(StageManager.GetInstance().BackgroundBugMud2(_gameInitIndexX,_gameInitIndexY)){
-							type = 27;
+							type = GameCube.CUBE_TYPE_BUG;
 							StageManager.GetInstance().SetBackgroundMud2(_gameInitIndexX,_gameInitIndexY);
 						}
 						if(StageManager.GetInstance().BackgroundBugMud3(_gameInitIndexX,_gameInitIndexY)){
-							type = 27;
+							type = GameCube.CUBE_TYPE_BUG;
 							StageManager.GetInstance().SetBackgroundMud3(_gameInitIndexX,_gameInitIndexY);
 						}
 						if(StageManager.GetInstance().BackgroundBugMud4(_gameInitIndexX,_gameInitIndexY)){
-							type = 27;
+							type = GameCube.CUBE_TYPE_BUG;
 							StageManager.GetInstance().SetBackgroundMud4(_gameInitIndexX,_gameInitIndexY);
 						}
 						
@@ -913,7 +913,7 @@ public partial class GameEngine : MonoBehaviour {
 
 						if(StageManager.GetInstance().BackgroundWindmill5(_gameInitIndexX,_gameInitIndexY))
 						{
-							type = 759;
+							type = GameCube.CUBE_TYPE_OBJ_WINDMILL_1;
 						}
 						
 						
@@ -923,11 +923,11 @@ public partial class GameEngine : MonoBehaviour {
 							type = StageManager.GetInstance().GetBackgroundBlockType(_gameInitIndexX,_gameInitIndexY);
 							if(type == 777 || type == 778 || type == 779)
 							{
-								type = 773;
+								type = GameCube.CUBE_TYPE_PANEL_BEAR_1;
 							}
 							if(type == 791)
 							{
-								type = 769;
+								type = GameCube.CUBE_TYPE_PANEL_PAN_1;
 							}
 						}
 

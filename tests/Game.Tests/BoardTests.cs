@@ -56,7 +56,7 @@ public class BoardTests : GameTest
 
 		Assert.True(engine.InState(2));
 		int[] row1 = { GameCube.CUBE_TYPE_OBJ_CLOUD_WALL_1, GameCube.CUBE_TYPE_OBJ_CLOUD_WALL_2, GameCube.CUBE_TYPE_OBJ_CLOUD_WALL_3, 8, 9, 10, 11, 12 };
-		int[] row3 = { GameCube.CUBE_TYPE_BOMB_1, GameCube.CUBE_TYPE_BOMB_2, GameCube.CUBE_TYPE_BUG, 24, 25, 26, GameCube.CUBE_TYPE_DIAMOND_1, GameCube.CUBE_TYPE_PANEL_PAN_2, GameCube.CUBE_TYPE_PANEL_PAN_4 };
+		int[] row3 = { GameCube.CUBE_TYPE_BOMB_1, GameCube.CUBE_TYPE_BOMB_2, GameCube.CUBE_TYPE_BUG, GameCube.CUBE_TYPE_ENEMY_1, GameCube.CUBE_TYPE_ENEMY_2, GameCube.CUBE_TYPE_ENEMY_3, GameCube.CUBE_TYPE_DIAMOND_1, GameCube.CUBE_TYPE_PANEL_PAN_2, GameCube.CUBE_TYPE_PANEL_PAN_4 };
 		int[] row2 = { GameCube.CUBE_TYPE_OBJ_FLOWER_1, GameCube.CUBE_TYPE_OBJ_FLOWER_1, GameCube.CUBE_TYPE_OBJ_FLOWER_1, GameCube.CUBE_TYPE_OBJ_HONEY_POT_1,
 			GameCube.CUBE_TYPE_OBJ_HONEY_POT_2, GameCube.CUBE_TYPE_OBJ_HONEY_POT_3, GameCube.CUBE_TYPE_OBJ_PUMPKIN_2, GameCube.CUBE_TYPE_PANEL_PAN_1, GameCube.CUBE_TYPE_PANEL_PAN_3 };
 		for (int y = 0; y < row1.Length; y++)
