@@ -347,8 +347,8 @@ public partial class GameEngine : MonoBehaviour {
 				if(destroyingCubesFlag){
 					if(destroyingCubesFrameIndex % 3 == 0){
 						if(lineStack.Count>1){
-							int tmp2 = System.Convert.ToInt32(lineStack.Pop());
-							int tmp3 = System.Convert.ToInt32(lineStack.Pop());
+							lineStack.Pop();
+							lineStack.Pop();
 							GameCube tmpGameCube1 = (GameCube)gameCubeStack.Pop();
 							if(tmpGameCube1!=null){
 								tmpGameCube1.FruitScore = LINK_SCORE_BASE + destroyingCubeNum/2 * LINK_SCORE_STEP;
@@ -529,8 +529,8 @@ public partial class GameEngine : MonoBehaviour {
 				if(_gamePlaying && !_gamePause && !_timeBonus && !_pendingGameVictory)
 				{
 					DateTime nowtime = DateTime.Now ;
-					double moveSecond = nowtime.Subtract(lastMatchTime).TotalMilliseconds ;
-					if(moveSecond > 5000)
+					double idleMilliseconds = nowtime.Subtract(lastMatchTime).TotalMilliseconds ;
+					if(idleMilliseconds > 5000)
 					{
 						if(!MessageWindow.GetInstance().IsShowTrainingBanner())
 						{
