@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs J1 (tile image), J2 (board build), J3 (view window) and J12 (frame rate).
+// The tile image, the board build, the view window and the frame rate.
 public class BoardTests : GameTest
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs J8 (lose), J9 (victory and splash time) and J10 (powers).
+// Losing, victory and splash time, and the powers.
 public class EndTests : GameTest
 {
 	const string ROW = "0 0 0 0 0 0 0 0 0";

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job J4 (the link move, refill, covers, mud) and J11 (diamonds, and a diamond stage's victory).
+// The link move (refill, covers, mud) and diamonds, with a diamond stage's victory.
 public class LinkTests : GameTest
 {
 	const string ONE_KIND = "moves 10, target 100000, kinds 1";

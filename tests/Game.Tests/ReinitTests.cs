@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Jobs J5 (no move left: reshuffle) and J6 (idle hint).
+// No move left (the reshuffle) and the idle hint.
 public class ReinitTests : GameTest
 {
 	[Fact]

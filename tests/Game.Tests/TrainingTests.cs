@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Job J7: the training stages, played the first time.
+// The training stages, played the first time.
 public class TrainingTests : GameTest
 {
 	[Fact]
